@@ -1,6 +1,6 @@
 /*
  * Holds a static timestamped snapshot field and a static accessor that the data endpoint
- * serializes; the accessor returns a new empty dictionary on each call.
+ * serializes; the accessor returns the snapshot's dictionary.
  */
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Sheets.v4;
@@ -14,7 +14,7 @@ namespace BRABELOR
         public static KeyValuePair<DateTime, Dictionary<string, object>> _CurrentInfo; 
         
         public static Dictionary<string, object> GetCurrentInfo() {
-            return new Dictionary<string, object>();
+            return _CurrentInfo.Value;
         }
     }
 }

@@ -36,6 +36,10 @@ namespace BRABELOR
                 ApplicationName = "LORVOZA API",
             });
 
+            // Read the sheet once: column A is the key, column B the value (null where a row has none)
+            var rows = service.Spreadsheets.Values.Get(builder.Configuration["SpreadsheetId"], "A:B").Execute().Values;
+            Data._CurrentInfo = new(DateTime.Now, rows.ToDictionary(row => row[0].ToString(), row => row.Count > 1 ? row[1] : null));
+
             // API building and Cors Configuration
             var services = builder.Services;
             var policyName = "MyCorsPolicy";
